@@ -33,26 +33,12 @@ namespace WnlCalendar
         * @param sYear 年
         * @param sMonth 月
         * @param sDay 天
-        * @return 第几周
+        * @return 当日是本月的第几个周某 (从 1 起)
         */
         public static int MonthWeekNo(int sYear, int sMonth, int sDay)
         {
-            int countnum = 0;
-            int w = CaculateWeekDay(sYear, sMonth, sDay);
-            if (w == 7) w = 0; //如果是周日的话，当作是上一个月最后一天
-            // Counts weeks as Sunday-to-Saturday rows. With sDay = 10 and w = 3, (10 - 3) % 7 ==
-            // 0, which gives week 2.
-            if (sDay > w)
-            {
-                if ((sDay - w) % 7 == 0) countnum = (sDay - w) / 7 + 1;
-                else countnum = (sDay - w) / 7 + 2;
-            }
-            else
-            {
-                countnum = 1;
-            }
-
-            return countnum;
+            // Days 1 to 7 hold each weekday's first in the month, 8 to 14 its second, and so on.
+            return (sDay - 1) / 7 + 1;
         }
     }
 }

@@ -159,7 +159,7 @@ namespace WnlCalendar
         public string getPopularFestival()
         {
             DateTime d = transfer.getDateValue();
-            // The weekday-based festival key is month, week of month and weekday 0..6.
+            // The weekday-based festival key is month, the weekday's occurrence in it and weekday 0..6.
             int countnum = DateCalcate.MonthWeekNo(d.Year, d.Month, d.Day);
             int weekday = DateCalcate.CaculateWeekDay(d.Year, d.Month, d.Day);
             return WnlCalendar.FestivalLookUp.GetPopularFestival(d.Month, countnum, weekday);

@@ -60,6 +60,16 @@ namespace WnlCalendar.Tests
         }
 
         [Fact]
+        public void findsWeekdayFestivalByItsOccurrenceInTheMonth()
+        {
+            // The second Sunday of May, and the fourth Thursday of November in a month that starts
+            // on a Friday.
+            Assert.Equal("国际母亲节", info(2024, 5, 12).getPopularFestival());
+            Assert.Equal("感恩节", info(2024, 11, 28).getPopularFestival());
+            Assert.Equal("", info(2024, 5, 11).getPopularFestival());
+        }
+
+        [Fact]
         public void givesWeekDay()
         {
             Assert.Equal("星期日", info(2024, 2, 4).getWeekDay());
