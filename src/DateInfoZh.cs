@@ -144,6 +144,9 @@ namespace WnlCalendar
          */
         public string getLunarFestival()
         {
+            // 除夕 is keyed as day 0 of the first month: the last day of the twelfth month.
+            if (transfer.lunarMonthValue == 12 && new DateTransfer(transfer.getDateValue().AddDays(1)).lunarDayValue == 1)
+                return WnlCalendar.FestivalLookUp.GetLunarFestival(1, 0);
             return WnlCalendar.FestivalLookUp.GetLunarFestival(transfer.lunarMonthValue, transfer.lunarDayValue);
         }
 

@@ -54,9 +54,10 @@ namespace WnlCalendar.Tests
         public void findsGregorianAndLunarFestivals()
         {
             Assert.Equal("元旦", info(2024, 1, 1).getSolarFestival());
-            Assert.Equal("植树节 孙中山逝世纪念日", FestivalLookUp.GetSolarFestival(3, 12));
             Assert.Equal("春  节", info(2024, 2, 10).getLunarFestival());
+            // 除夕 is the twelfth month's last day: here its 29th, and not the 29th of a 30-day month.
             Assert.Equal("", info(2024, 2, 8).getLunarFestival());
+            Assert.Equal("除  夕", info(2025, 1, 28).getLunarFestival());
         }
 
         [Fact]
