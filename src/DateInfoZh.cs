@@ -147,7 +147,8 @@ namespace WnlCalendar
             // 除夕 is keyed as day 0 of the first month: the last day of the twelfth month.
             if (transfer.lunarMonthValue == 12 && new DateTransfer(transfer.getDateValue().AddDays(1)).lunarDayValue == 1)
                 return WnlCalendar.FestivalLookUp.GetLunarFestival(1, 0);
-            return WnlCalendar.FestivalLookUp.GetLunarFestival(transfer.lunarMonthValue, transfer.lunarDayValue);
+            // A leap month repeats its month's number but holds none of its festivals.
+            return transfer.isMonthLeap() ? "" : WnlCalendar.FestivalLookUp.GetLunarFestival(transfer.lunarMonthValue, transfer.lunarDayValue);
         }
 
         /**

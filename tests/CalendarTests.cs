@@ -56,6 +56,8 @@ namespace WnlCalendar.Tests
             // 除夕 is the twelfth month's last day: here its 29th, and not the 29th of a 30-day month.
             Assert.Equal("", info(2024, 2, 8).getLunarFestival());
             Assert.Equal("除  夕", info(2025, 1, 28).getLunarFestival());
+            // 闰五月初五 is not 端午节.
+            Assert.Equal("", info(2009, 6, 27).getLunarFestival());
         }
 
         [Fact]
