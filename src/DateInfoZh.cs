@@ -136,7 +136,7 @@ namespace WnlCalendar
         public string getSolarTerm()
         {
             DateTime d = transfer.getDateValue();
-            return WnlCalendar.SolarTermLookUp.FetchLunarHolDay(d.Year, d.Month, d.Day);
+            return SolarTermLookUp.FetchLunarHolDay(d.Year, d.Month, d.Day);
         }
 
         /**
@@ -146,9 +146,9 @@ namespace WnlCalendar
         {
             // 除夕 is keyed as day 0 of the first month: the last day of the twelfth month.
             if (transfer.lunarMonthValue == 12 && new DateTransfer(transfer.getDateValue().AddDays(1)).lunarDayValue == 1)
-                return WnlCalendar.FestivalLookUp.GetLunarFestival(1, 0);
+                return FestivalLookUp.GetLunarFestival(1, 0);
             // A leap month repeats its month's number but holds none of its festivals.
-            return transfer.isMonthLeap() ? "" : WnlCalendar.FestivalLookUp.GetLunarFestival(transfer.lunarMonthValue, transfer.lunarDayValue);
+            return transfer.isMonthLeap() ? "" : FestivalLookUp.GetLunarFestival(transfer.lunarMonthValue, transfer.lunarDayValue);
         }
 
         /**
@@ -157,7 +157,7 @@ namespace WnlCalendar
         public string getSolarFestival()
         {
             DateTime d = transfer.getDateValue();
-            return WnlCalendar.FestivalLookUp.GetSolarFestival(d.Month, d.Day);
+            return FestivalLookUp.GetSolarFestival(d.Month, d.Day);
         }
 
         public string getPopularFestival()
@@ -166,7 +166,7 @@ namespace WnlCalendar
             // The weekday-based festival key is month, the weekday's occurrence in it and weekday 0..6.
             int countnum = DateCalcate.MonthWeekNo(d.Year, d.Month, d.Day);
             int weekday = DateCalcate.CaculateWeekDay(d.Year, d.Month, d.Day);
-            return WnlCalendar.FestivalLookUp.GetPopularFestival(d.Month, countnum, weekday);
+            return FestivalLookUp.GetPopularFestival(d.Month, countnum, weekday);
         }
 
         /**

@@ -8,7 +8,7 @@ namespace WnlCalendar
         /// Each entry is MMDD, then a space or '*', then one or more names. The lookup returns the
         /// first entry whose date matches, so each date should appear once.
         /// </summary>
-        private static string[] sFtv = new string[101]{
+        private static string[] sFtv = new string[]{
             "0101*元旦",
             "0202 世界湿地日",
             "0210 国际气象节",
@@ -115,7 +115,7 @@ namespace WnlCalendar
         /// <summary>
         /// Lunar entries use the same MMDD layout, with month and day in lunar terms.
         /// </summary>
-        private static string[] lFtv = new string[15]{
+        private static string[] lFtv = new string[]{
             "0101*春  节",
             "0102*春  节",
             "0103*春  节",
@@ -137,7 +137,7 @@ namespace WnlCalendar
         /// Each entry is two month digits, then a week-of-month digit and a weekday digit (0 =
         /// Sunday). 0520 means the second Sunday of May.
         /// </summary>
-        private static string[] twFtv = new string[12]{
+        private static string[] twFtv = new string[]{
             "0150 世界麻风日",
             "0351 全国中小学生安全教育日",
             "0520 国际母亲节",
