@@ -10,8 +10,8 @@ namespace WnlCalendar
     {
         private static string[] lunarYearName = { "零", "一", "二", "三", "四", "五", "六", "七", "八", "九", "十" };
         private static string[] lunarMonthName = { "正月", "二月", "三月", "四月", "五月", "六月", "七月", "八月", "九月", "十月", "十一", "腊月" };
-        private static string[] nStr1 = { "日", "一", "二", "三", "四", "五", "六", "七", "八", "九", "十" };
-        private static string[] nStr2 = { "初", "十", "廿", "卅", "□" };
+        private static string[] numberName = { "日", "一", "二", "三", "四", "五", "六", "七", "八", "九", "十" };
+        private static string[] dayTensName = { "初", "十", "廿", "卅", "□" };
         private static string[] Gan = { "甲", "乙", "丙", "丁", "戊", "己", "庚", "辛", "壬", "癸" };
         private static string[] Zhi = { "子", "丑", "寅", "卯", "辰", "巳", "午", "未", "申", "酉", "戌", "亥" };
         private static string[] Animals = { "鼠", "牛", "虎", "兔", "龙", "蛇", "马", "羊", "猴", "鸡", "狗", "猪" };
@@ -64,8 +64,8 @@ namespace WnlCalendar
             int ld = transfer.lunarDayValue;
             switch (ld)
             {
-                // Multiples of ten are handled first because nStr1[0] is 日, and the default branch
-                // would turn 10 into 十日.
+                // Multiples of ten are handled first because numberName[0] is 日, and the default
+                // branch would turn 10 into 十日.
                 case 10:
                     rs = "初十";
                     break;
@@ -78,8 +78,8 @@ namespace WnlCalendar
                 default:
                     // The tens digit picks the prefix and the units digit the numeral, so 21 gives
                     // 廿一.
-                    rs = nStr2[ld / 10];
-                    rs += nStr1[ld % 10];
+                    rs = dayTensName[ld / 10];
+                    rs += numberName[ld % 10];
                     break;
             }
             return rs;
@@ -176,8 +176,8 @@ namespace WnlCalendar
         {
             DateTime d = transfer.getDateValue();
             int intWeekDay = DateCalcate.CaculateWeekDay(d.Year, d.Month, d.Day);
-            // Index 0 of nStr1 is 日, so Sunday reads 星期日.
-            return "星期" + nStr1[intWeekDay];
+            // Index 0 of numberName is 日, so Sunday reads 星期日.
+            return "星期" + numberName[intWeekDay];
         }
     }
 }

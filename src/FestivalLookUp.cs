@@ -158,8 +158,8 @@ namespace WnlCalendar
             // Regex.Split with four capturing groups returns the empty text before the match, the
             // four groups, then the empty text after. So the month is at 1, the day at 2 and the
             // names at 4.
-            string patten = @"(\d{2})(\d{2})([\s\*])(.+)$";
-            System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(patten);
+            string pattern = @"(\d{2})(\d{2})([\s\*])(.+)$";
+            System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(pattern);
             for (int i = 0; i < ftvFile.Length; i++)
             {
                 // An entry that does not fit the pattern splits into one element, and reading
@@ -190,8 +190,8 @@ namespace WnlCalendar
         public static string GetPopularFestival(int sMonth, int countNum, int weekDay)
         {
             // This pattern has one more group than the date pattern, so the names sit at index 5.
-            string patten = @"(\d{2})(\d{1})(\d{1})([\s\*])(.+)$";
-            System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(patten);
+            string pattern = @"(\d{2})(\d{1})(\d{1})([\s\*])(.+)$";
+            System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(pattern);
             for (int i = 0; i < twFtv.Length; i++)
             {
                 string[] splited = r.Split(twFtv[i]);

@@ -170,14 +170,14 @@ namespace WnlCalendar
         {
             // January 1901 maps to index 0, and each later year moves twelve entries on.
             byte mask = gLunarHolDay[(solarYear - 1901) * 12 + solarMonth - 1];
-            int key;
+            int termDay;
             if (solarDay < 15)
-                key = 15 - ((mask >> 4) & 0x0f);
+                termDay = 15 - ((mask >> 4) & 0x0f);
             else
-                key = (mask & 0x0f) + 15;
+                termDay = (mask & 0x0f) + 15;
 
             // Only the exact term day yields a name. Every other day returns an empty string.
-            if (solarDay == key)
+            if (solarDay == termDay)
                 return solarTerm[(solarMonth - 1) * 2 + (solarDay > 15 ? 1 : 0)];
             else
                 return "";
